@@ -674,7 +674,6 @@ namespace AntiMalwareToolkit.Forms
             mnuDebugLog.Name = "mnuDebugLog";
             mnuDebugLog.Size = new Size(180, 22);
             mnuDebugLog.Text = "Debug Log";
-            mnuDebugLog.Visible = false;
             mnuDebugLog.Click += MnuDebugLog_Click;
 
             // 

@@ -79,8 +79,8 @@ namespace AntiMalwareToolkit.Forms
             cboOSList.DataSource = platforms.ToList();
 
             // Add custom combobox item for unsupported operating systems
-            // and select the correct operating system by default
-            var index = cboOSList.FindStringExact(OperatingSystem.ShortName);
+            // and select the correct operating system by default (by prefix, so "Windows 8" selects "Windows 8.1")
+            var index = cboOSList.FindString(OperatingSystem.ShortName);
             if (index == -1)
             {
                 index = cboOSList.FindStringExact("Custom");
@@ -825,14 +825,14 @@ namespace AntiMalwareToolkit.Forms
 
             if (!string.IsNullOrEmpty(package.FileName))
             {
-                // The file name is used as given, relative to the current directory, and nothing
-                // runs if it is missing.
-                if (File.Exists(package.FileName))
+                // The file is the one the download manager saved for the package, and nothing runs
+                // if it was not downloaded or is gone.
+                if (File.Exists(package.Download))
                 {
                     try
                     {
                         using Process p = new();
-                        p.StartInfo.FileName = package.FileName;
+                        p.StartInfo.FileName = package.Download;
                         p.Start();
                     }
                     catch (Win32Exception)

@@ -1,0 +1,153 @@
+using AntiMalwareToolkit.Controls;
+using AntiMalwareToolkit.Properties;
+using AntiMalwareToolkit.Tests.Support;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AntiMalwareToolkit.Tests
+{
+    [Collection("stub server")]
+    public class MainWindowTests
+    {
+        private readonly StubServer stub;
+
+        public MainWindowTests(StubServer stub)
+        {
+            this.stub = stub;
+        }
+
+        [Fact]
+        public void StartShowsTitleSystemRepositoriesAndUpdate()
+        {
+            stub.Start();
+            MainWindow.Run(form =>
+            {
+                Assert.Equal("Anti-Malware Toolkit 1.0.0", form.Text);
+                var status = Ui.Get<StatusStrip>(form, "statusStrip");
+                Assert.Equal(OperatingSystem.FullName, status.Items[0].Text);
+                Assert.Equal(Resources.UpdateAvailable, status.Items[2].Text);
+
+                // Linux is no supported Windows, so the packages meant for "Custom" are checked.
+                Assert.Equal("Custom", Ui.Get<ComboBox>(form, "cboOSList").Text);
+                Assert.Equal(new[] { "Security Tools", "Cleanup Tools" }, form.tvwApps.Nodes.Cast<TreeNode>().Select(node => node.Text));
+                Assert.Equal(new[] { "Scanner One", "Temp Sweeper", "Withdrawn Tool" }, MainWindow.Checked(form));
+            });
+        }
+
+        [Fact]
+        public void StartWithoutServerReportsTheFailureAndOpens()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            stub.Start(autoUpdate: false, port: closedPort);
+
+            Ui.Run(() =>
+            {
+                using var form = new Forms.MainForm();
+                var message = Ui.Answer(DialogResult.OK, form.Show);
+
+                Assert.StartsWith("Failed to load repositories:", message);
+                Assert.True(form.Visible);
+                Assert.Empty(form.tvwApps.Nodes);
+                Assert.Equal(Resources.UpdatesDisabled, Ui.Get<ToolStripStatusLabel>(form, "tlsUpdate").Text);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void PlatformChoiceChecksItsPackagesAndMarksIncompatibleOnes()
+        {
+            stub.Start();
+            MainWindow.Run(form =>
+            {
+                MainWindow.SelectPlatform(form, "Windows 10");
+                Assert.Equal(new[] { "Scanner One", "Rootkit Finder", "Temp Sweeper", "Withdrawn Tool" }, MainWindow.Checked(form));
+                Assert.Equal(Color.Red, MainWindow.Node(form, "Legacy Startup Manager").ForeColor);
+
+                MainWindow.SelectPlatform(form, "Windows 7");
+                Assert.Equal(new[] { "Scanner One", "Temp Sweeper", "Legacy Startup Manager" }, MainWindow.Checked(form));
+                Assert.Equal(Color.Red, MainWindow.Node(form, "Rootkit Finder").ForeColor);
+                Assert.Equal(Color.Black, MainWindow.Node(form, "Legacy Startup Manager").ForeColor);
+            });
+        }
+
+        [Fact]
+        public void CheckAllUncheckAllAndRefresh()
+        {
+            stub.Start();
+            MainWindow.Run(form =>
+            {
+                Ui.Click(form, "mnuCheckAll");
+                Assert.Equal(6, MainWindow.Checked(form).Length);
+                Assert.All(form.tvwApps.Nodes.Cast<TreeNode>(), node => Assert.Equal(TriStateTreeView.CheckState.Checked, form.tvwApps.GetChecked(node)));
+
+                Ui.Click(form, "mnuUncheckAll");
+                Assert.Empty(MainWindow.Checked(form));
+                Assert.All(form.tvwApps.Nodes.Cast<TreeNode>(), node => Assert.Equal(TriStateTreeView.CheckState.Unchecked, form.tvwApps.GetChecked(node)));
+
+                // Refresh loads the repositories again, without duplicates, with the platform's packages checked.
+                Ui.Click(form, "mnuRefresh");
+                Assert.Equal(2, form.tvwApps.Nodes.Count);
+                Assert.Equal(6, MainWindow.Packages(form).Length);
+                Assert.Equal(new[] { "Scanner One", "Temp Sweeper", "Withdrawn Tool" }, MainWindow.Checked(form));
+            });
+        }
+
+        [Fact]
+        public void ToolsMenuStartsEachProgram()
+        {
+            stub.Start();
+            MainWindow.Run(form =>
+            {
+                var items = new[] { "mnuTaskmgr", "mnuEventvwr", "mnuDevmgmt", "mnuServices", "mnuAppsFeatures", "mnuPowerShell", "mnuCmd", "mnuRegedit", "mnuWindowsUpdate", "mnuOpenPath" };
+                foreach (var item in items)
+                {
+                    Ui.Click(form, item);
+                }
+
+                Ui.PumpUntil(() => stub.ProgramsStarted().Length == items.Length);
+                var expected = new[] { "taskmgr.exe", "eventvwr.msc", "devmgmt.msc", "services.msc", "appwiz.cpl", "powershell.exe", "cmd.exe", "regedit.exe", "wuapp.exe", "explorer.exe " + Program.DefaultDownloadPath };
+                Assert.Equal(expected.OrderBy(line => line), stub.ProgramsStarted().OrderBy(line => line));
+            });
+        }
+
+        [Fact]
+        public void TasksMenuRunsItsCommandsInOrder()
+        {
+            stub.Start();
+            MainWindow.Run(form =>
+            {
+                void Task(string item, params string[] commands)
+                {
+                    File.WriteAllText(stub.ProgramsLog, "");
+                    Ui.Click(form, item);
+                    Ui.PumpUntil(() => stub.ProgramsStarted().Length == commands.Length);
+                    Assert.Equal(commands, stub.ProgramsStarted());
+                }
+
+                Task("mnuSfcScannow", "cmd.exe /k sfc /scannow");
+                Task("mnuDismScan", "cmd.exe /k DISM /Online /Cleanup-Image /ScanHealth");
+                Task("mnuDismRestore", "cmd.exe /k DISM /Online /Cleanup-Image /RestoreHealth");
+                Task("mnuDismSfc", "cmd.exe /c DISM /Online /Cleanup-Image /RestoreHealth", "cmd.exe /k sfc /scannow");
+                Task("mnuDiskCleanup", "cleanmgr.exe /verylowdisk");
+                Task("mnuNetworkFixes", "cmd.exe /c ipconfig /flushdns", "cmd.exe /c netsh winsock reset");
+                Task("mnuFixWindowsUpdate",
+                    "cmd.exe /c net stop bits", "cmd.exe /c net stop wuauserv", "cmd.exe /c net stop appidsvc", "cmd.exe /c net stop cryptsvc",
+                    // Mono's argument parsing takes the path's backslashes for escapes.
+                    "cmd.exe /c del /s /q /f %ALLUSERSPROFILE%Application DataMicrosoftNetworkDownloaderqmgr*.dat",
+                    "cmd.exe /c net start bits", "cmd.exe /c net start wuauserv", "cmd.exe /c net start appidsvc", "cmd.exe /c net start cryptsvc",
+                    "cmd.exe /c bitsadmin.exe /reset /allusers");
+                Task("mnuRemovalTool", "mrt.exe");
+            });
+        }
+    }
+}
