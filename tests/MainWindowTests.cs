@@ -4,8 +4,6 @@ using AntiMalwareToolkit.Tests.Support;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -44,11 +42,7 @@ namespace AntiMalwareToolkit.Tests
         [Fact]
         public void StartWithoutServerReportsTheFailureAndOpens()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            stub.Start(autoUpdate: false, port: closedPort);
+            stub.Start(autoUpdate: false, port: StubServer.FreePort());
 
             Ui.Run(() =>
             {

@@ -34,10 +34,7 @@ namespace AntiMalwareToolkit.Tests.Support
             Environment.SetEnvironmentVariable("STUB_LOG", ProgramsLog);
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs", "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            Port = FreePort();
 
             // The server's request log is not wanted in the test output.
             server = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(Root, "stubs", "server.py")}\" {Port} \"{Path.Combine(Folder, "server")}\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
@@ -95,6 +92,18 @@ namespace AntiMalwareToolkit.Tests.Support
             server.Kill();
             server.WaitForExit();
             Directory.Delete(Folder, true);
+        }
+
+        /// <summary>
+        /// A port on this machine that nothing listens on.
+        /// </summary>
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         private static void WaitForPort(int port)
