@@ -7,9 +7,10 @@ It listens on 127.0.0.1:PORT as the HTTP proxy that the program's proxy settings
 to www.zennelin.example:443 is answered with TLS, using a certificate for that name that it makes
 in DIR at its first start (DIR/cert.pem, to be trusted with `cert-sync --user`); plain http requests are
 answered too. It serves the files in stubs/data (repositories.json, the package lists,
-version.json), the package files named in data/files.json (each a small stand-in program, padded
-to the size given there, sent in slow chunks), and stores each bug report POSTed to
-/amt/bugreport as a file in DIR/reports.
+version.json), or in their place a file of the same name in DIR/data (where a test puts its own),
+the package files named in data/files.json (each a small stand-in program, padded to the size
+given there, sent in slow chunks), and stores each bug report POSTed to /amt/bugreport as a file
+in DIR/reports.
 """
 import json
 import os
@@ -54,11 +55,18 @@ class Handler(BaseHTTPRequestHandler):
             return
         if path.startswith("/amt/files/"):
             self.send_package(path[len("/amt/files/"):])
-        elif path.startswith("/amt/") and os.path.isfile(os.path.join(DATA, path[5:])) and "/" not in path[5:]:
-            with open(os.path.join(DATA, path[5:]), "rb") as f:
+        elif path.startswith("/amt/") and self.data_file(path[5:]):
+            with open(self.data_file(path[5:]), "rb") as f:
                 self.send_body(f.read(), "application/json")
         else:
             self.send_error(404)
+
+    def data_file(self, name):
+        """DIR/data/NAME, else stubs/data/NAME; None when neither is a file."""
+        for folder in (self.server.data, DATA):
+            if "/" not in name and os.path.isfile(os.path.join(folder, name)):
+                return os.path.join(folder, name)
+        return None
 
     def do_POST(self):
         path = self.route()
@@ -121,6 +129,7 @@ def main():
     server.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
     server.tls.load_cert_chain(cert, key)
     server.reports = reports
+    server.data = os.path.join(folder, "data")
     with open(program, "rb") as f:
         server.program = f.read()
     print("serving %s on 127.0.0.1:%d; certificate %s; bug reports in %s" % (HOST, port, cert, reports), flush=True)

@@ -1,6 +1,7 @@
 using AntiMalwareToolkit.Controls;
 using AntiMalwareToolkit.Properties;
 using AntiMalwareToolkit.Tests.Support;
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -53,6 +54,31 @@ namespace AntiMalwareToolkit.Tests
                 Assert.True(form.Visible);
                 Assert.Empty(form.tvwApps.Nodes);
                 Assert.Equal(Resources.UpdatesDisabled, Ui.Get<ToolStripStatusLabel>(form, "tlsUpdate").Text);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ARepositoryThatIsNotAPackageListFailsAloneAndTheOthersLoad()
+        {
+            stub.Start(autoUpdate: false);
+            stub.Serve("repositories.json", "{ \"repositories\": [ { \"name\": \"Broken\", \"url\": \"https://www.zennelin.example/amt/broken.json\" }, " +
+                "{ \"name\": \"No List\", \"url\": \"https://www.zennelin.example/amt/nolist.json\" }, " +
+                "{ \"name\": \"Security Tools\", \"url\": \"https://www.zennelin.example/amt/security.json\" } ] }");
+            stub.Serve("broken.json", "<html>Service unavailable</html>");
+            stub.Serve("nolist.json", "{ \"data\": null }");
+
+            Ui.Run(() =>
+            {
+                using var form = new Forms.MainForm();
+                Assert.StartsWith("Failed to load remote repository:", Ui.Answer(DialogResult.OK, form.Show));
+                Assert.Equal(new[] { "No List", "Security Tools" }, form.tvwApps.Nodes.Cast<TreeNode>().Select(node => node.Text));
+                Assert.Equal(new[] { "Scanner One" }, MainWindow.Checked(form));
+
+                // A list of repositories that is not JSON is reported, and the window stays.
+                stub.Serve("repositories.json", "<html>Service unavailable</html>");
+                Assert.StartsWith("Failed to load repositories:", Ui.Answer(DialogResult.OK, () => Ui.Click(form, "mnuRefresh")));
+                Assert.Empty(form.tvwApps.Nodes);
                 form.Close();
             });
         }
@@ -115,6 +141,32 @@ namespace AntiMalwareToolkit.Tests
         }
 
         [Fact]
+        public void AProgramThatCannotStartLeavesTheProgramRunning()
+        {
+            stub.Start();
+            MainWindow.Run(form =>
+            {
+                // Without the stand-ins on PATH no program starts, as when the user declines elevation.
+                var path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", "/usr/bin:/bin");
+                try
+                {
+                    // The task's commands run on a thread of their own, the tool's on the window's.
+                    Ui.Click(form, "mnuNetworkFixes");
+                    Ui.Click(form, "mnuPowerShell");
+                    Ui.Pump(1000);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+
+                Assert.True(form.Visible);
+                Assert.Empty(stub.ProgramsStarted());
+            });
+        }
+
+        [Fact]
         public void TasksMenuRunsItsCommandsInOrder()
         {
             stub.Start();
@@ -136,8 +188,8 @@ namespace AntiMalwareToolkit.Tests
                 Task("mnuNetworkFixes", "cmd.exe /c ipconfig /flushdns", "cmd.exe /c netsh winsock reset");
                 Task("mnuFixWindowsUpdate",
                     "cmd.exe /c net stop bits", "cmd.exe /c net stop wuauserv", "cmd.exe /c net stop appidsvc", "cmd.exe /c net stop cryptsvc",
-                    // Mono's argument parsing takes the path's backslashes for escapes.
-                    "cmd.exe /c del /s /q /f %ALLUSERSPROFILE%Application DataMicrosoftNetworkDownloaderqmgr*.dat",
+                    // The path is quoted: Mono's argument parsing keeps it whole, backslashes and all.
+                    @"cmd.exe /c del /s /q /f %ALLUSERSPROFILE%\Application Data\Microsoft\Network\Downloader\qmgr*.dat",
                     "cmd.exe /c net start bits", "cmd.exe /c net start wuauserv", "cmd.exe /c net start appidsvc", "cmd.exe /c net start cryptsvc",
                     "cmd.exe /c bitsadmin.exe /reset /allusers");
                 Task("mnuRemovalTool", "mrt.exe");

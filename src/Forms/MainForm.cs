@@ -130,7 +130,7 @@ namespace AntiMalwareToolkit.Forms
 
                 // Each repository is loaded on its own, so one failing URL only shows its own
                 // error and the others still load.
-                foreach (var repo in root.Repositories)
+                foreach (var repo in root?.Repositories ?? new())
                 {
                     LoadRepository(repo);
                 }
@@ -143,7 +143,7 @@ namespace AntiMalwareToolkit.Forms
                     tvwApps.Nodes[0].EnsureVisible();
                 }
             }
-            catch (WebException ex)
+            catch (Exception ex) when (ex is WebException or JsonException)
             {
                 MessageBox.Show("Failed to load repositories:" + Environment.NewLine + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -164,7 +164,7 @@ namespace AntiMalwareToolkit.Forms
                 var rootNode = tvwApps.Nodes.Add(repository.Name);
 
                 // Add nodes from remote repository
-                foreach (var p in root.Data)
+                foreach (var p in root?.Data ?? new())
                 {
                     var node = new TreeNode
                     {
@@ -174,7 +174,7 @@ namespace AntiMalwareToolkit.Forms
                     rootNode.Nodes.Add(node);
                 }
             }
-            catch (WebException ex)
+            catch (Exception ex) when (ex is WebException or JsonException)
             {
                 MessageBox.Show("Failed to load remote repository:" + Environment.NewLine + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -322,8 +322,8 @@ namespace AntiMalwareToolkit.Forms
             }
             catch (Win32Exception)
             {
-                // ERROR_CANCELLED (user declined to authenticate as an administrator)
-                throw;
+                // ERROR_CANCELLED (user declined to authenticate as an administrator): nothing is
+                // started and the program goes on
             }
         }
 
@@ -435,7 +435,7 @@ namespace AntiMalwareToolkit.Forms
                 StartProc("cmd.exe", "/c", "net stop cryptsvc", elevated: true);
 
                 // This will delete all .dat files downloaded to the end users windows update client
-                StartProc("cmd.exe", "/c", "del /s /q /f " + path, elevated: true);
+                StartProc("cmd.exe", "/c", "del /s /q /f \"" + path + "\"", elevated: true);
 
                 // Start background Intelligent Transfers service
                 StartProc("cmd.exe", "/c", "net start bits", elevated: true);
@@ -626,8 +626,8 @@ namespace AntiMalwareToolkit.Forms
             }
             catch (Win32Exception)
             {
-                // ERROR_CANCELLED (user declined to authenticate as an administrator)
-                throw;
+                // ERROR_CANCELLED (user declined to authenticate as an administrator): nothing is
+                // started and the program goes on
             }
         }
 
@@ -642,8 +642,8 @@ namespace AntiMalwareToolkit.Forms
             }
             catch (Win32Exception)
             {
-                // ERROR_CANCELLED (user declined to authenticate as an administrator)
-                throw;
+                // ERROR_CANCELLED (user declined to authenticate as an administrator): nothing is
+                // started and the program goes on
             }
         }
 
@@ -658,8 +658,8 @@ namespace AntiMalwareToolkit.Forms
             }
             catch (Win32Exception)
             {
-                // ERROR_CANCELLED (user declined to authenticate as an administrator)
-                throw;
+                // ERROR_CANCELLED (user declined to authenticate as an administrator): nothing is
+                // started and the program goes on
             }
         }
 
@@ -837,7 +837,8 @@ namespace AntiMalwareToolkit.Forms
                     }
                     catch (Win32Exception)
                     {
-                        throw;
+                        // ERROR_CANCELLED (user declined to authenticate as an administrator):
+                        // nothing is started and the program goes on
                     }
                 }
             }
@@ -1025,6 +1026,9 @@ namespace AntiMalwareToolkit.Forms
             {
                 // This runs on the worker thread, so the box is not owned by the form.
                 MessageBox.Show("Update check failed:" + Environment.NewLine + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                // Passed on as the worker's error, so the status bar shows the failure.
+                throw;
             }
         }
 
@@ -1039,6 +1043,11 @@ namespace AntiMalwareToolkit.Forms
                 tlsUpdate.ToolTipText = Resources.UpdateAvailableToolTip;
                 statusStrip.Items[2].Text = Resources.UpdateAvailable;
                 statusStrip.Items[2].Image = Resources.update_available;
+            }
+            else if (e.Error is not null)
+            {
+                statusStrip.Items[2].Text = Resources.UpdateCheckFailed;
+                statusStrip.Items[2].Image = Resources.update_disabled;
             }
             else
             {
@@ -1088,9 +1097,9 @@ namespace AntiMalwareToolkit.Forms
                 var bytesAvailable = e.State.BytesAvailable;
 
                 // Cast to float before dividing so the result is not integer division; with 512 of
-                // 2048 bytes this gives 0.25 * 100 = 25%. If bytesAvailable is zero the float
-                // division does not throw.
-                lblDownloadProgress.Text = ((int)(((float)bytesReceived / bytesAvailable) * 100)) + "%";
+                // 2048 bytes this gives 0.25 * 100 = 25%. Without a length from the server no
+                // percentage is shown.
+                lblDownloadProgress.Text = bytesAvailable > 0 ? ((int)(((float)bytesReceived / bytesAvailable) * 100)) + "%" : "";
 
                 // A server that sends no length leaves bytesAvailable below bytesReceived, so the
                 // bar falls back to a 0-of-1 state and only the received size is shown.

@@ -407,6 +407,15 @@ namespace AntiMalwareToolkit.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Update check failed.
+        /// </summary>
+        internal static string UpdateCheckFailed {
+            get {
+                return ResourceManager.GetString("UpdateCheckFailed", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Pause.
         /// </summary>
         internal static string Pause {

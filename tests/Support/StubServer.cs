@@ -57,6 +57,8 @@ namespace AntiMalwareToolkit.Tests.Support
 
         public string Downloads => Program.DefaultDownloadPath;
 
+        private string Data => Path.Combine(Folder, "server", "data");
+
         /// <summary>
         /// Writes a settings file that points the proxy at the stub server (or at port), then loads it
         /// and applies the proxy as Program.Main does.
@@ -79,10 +81,23 @@ namespace AntiMalwareToolkit.Tests.Support
             Program.UpdateAvailable = false;
 
             File.WriteAllText(ProgramsLog, "");
-            if (Directory.Exists(Downloads))
+            foreach (var folder in new[] { Downloads, Data })
             {
-                Directory.Delete(Downloads, true);
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
             }
+        }
+
+        /// <summary>
+        /// Has the server send content for the data file name (such as repositories.json) in place of
+        /// the one in stubs/data, until the next Start.
+        /// </summary>
+        public void Serve(string name, string content)
+        {
+            Directory.CreateDirectory(Data);
+            File.WriteAllText(Path.Combine(Data, name), content);
         }
 
         public string[] ProgramsStarted() => File.ReadAllLines(ProgramsLog);
