@@ -55,8 +55,8 @@ class Handler(BaseHTTPRequestHandler):
             return
         if path.startswith("/amt/files/"):
             self.send_package(path[len("/amt/files/"):])
-        elif path.startswith("/amt/") and self.data_file(path[5:]):
-            with open(self.data_file(path[5:]), "rb") as f:
+        elif path.startswith("/amt/") and (data := self.data_file(path[5:])):
+            with open(data, "rb") as f:
                 self.send_body(f.read(), "application/json")
         else:
             self.send_error(404)
