@@ -52,21 +52,21 @@ namespace AntiMalwareToolkit.Forms
             Icon = Resources.icon;
 
             // Set OS short name and version info in the status bar
-            statusStrip.Items[0].Text = OperatingSystem.FullName;
+            tlsOS.Text = OperatingSystem.FullName;
 
             switch (OperatingSystem.ShortName)
             {
                 case "Windows 11":
-                    statusStrip.Items[0].Image = Resources.windows_11;
+                    tlsOS.Image = Resources.windows_11;
                     break;
                 case "Windows 10":
-                    statusStrip.Items[0].Image = Resources.windows_10;
+                    tlsOS.Image = Resources.windows_10;
                     break;
                 case "Windows 8":
-                    statusStrip.Items[0].Image = Resources.windows_8;
+                    tlsOS.Image = Resources.windows_8;
                     break;
                 case "Windows 7":
-                    statusStrip.Items[0].Image = Resources.windows_7;
+                    tlsOS.Image = Resources.windows_7;
                     break;
             }
 
@@ -98,7 +98,7 @@ namespace AntiMalwareToolkit.Forms
             {
                 tlsUpdate.Text = Resources.UpdatesDisabled;
                 tlsUpdate.ForeColor = Color.Red;
-                statusStrip.Items[2].Image = Resources.update_disabled;
+                tlsUpdate.Image = Resources.update_disabled;
             }
 
             // BeginUpdate stops repainting while repositories load and nodes are checked; it must
@@ -1041,18 +1041,18 @@ namespace AntiMalwareToolkit.Forms
             {
                 tlsUpdate.IsLink = true;
                 tlsUpdate.ToolTipText = Resources.UpdateAvailableToolTip;
-                statusStrip.Items[2].Text = Resources.UpdateAvailable;
-                statusStrip.Items[2].Image = Resources.update_available;
+                tlsUpdate.Text = Resources.UpdateAvailable;
+                tlsUpdate.Image = Resources.update_available;
             }
             else if (e.Error is not null)
             {
-                statusStrip.Items[2].Text = Resources.UpdateCheckFailed;
-                statusStrip.Items[2].Image = Resources.update_disabled;
+                tlsUpdate.Text = Resources.UpdateCheckFailed;
+                tlsUpdate.Image = Resources.update_disabled;
             }
             else
             {
-                statusStrip.Items[2].Text = Resources.NoUpdateAvailable;
-                statusStrip.Items[2].Image = Resources.update_ok;
+                tlsUpdate.Text = Resources.NoUpdateAvailable;
+                tlsUpdate.Image = Resources.update_ok;
             }
         }
 
