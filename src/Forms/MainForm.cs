@@ -249,9 +249,9 @@ namespace AntiMalwareToolkit.Forms
         {
             if (DownloadManager.Status == DownloadStatus.Downloading)
             {
-                const string form_title = "Downloads are still being processed.\r\nAre you sure you want to stop downloading and exit?";
+                const string message = "Downloads are still being processed.\r\nAre you sure you want to stop downloading and exit?";
 
-                if (MessageBox.Show(form_title, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(message, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     DownloadManager.Stop();
 
@@ -850,9 +850,9 @@ namespace AntiMalwareToolkit.Forms
         // Y/N confirmation is required before download is cancelled.
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            const string form_title = "Downloads are still being processed.\r\nAre you sure you want to stop downloading?";
+            const string message = "Downloads are still being processed.\r\nAre you sure you want to stop downloading?";
 
-            if (MessageBox.Show(form_title, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(message, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Remove Windows 7 taskbar progress
                 TaskbarProgress.SetState(Handle, TaskbarProgress.TaskbarStates.NoProgress);
