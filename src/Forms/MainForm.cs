@@ -336,8 +336,6 @@ namespace AntiMalwareToolkit.Forms
             Thread t = new(() =>
             {
                 StartProc("cmd.exe", "/k", "sfc /scannow", elevated: true);
-
-                return;
             });
             t.Start();
         }
@@ -347,8 +345,6 @@ namespace AntiMalwareToolkit.Forms
             Thread t = new(() =>
             {
                 StartProc("cmd.exe", "/k", "DISM /Online /Cleanup-Image /ScanHealth", elevated: true);
-
-                return;
             });
             t.Start();
         }
@@ -358,8 +354,6 @@ namespace AntiMalwareToolkit.Forms
             Thread t = new(() =>
             {
                 StartProc("cmd.exe", "/k", "DISM /Online /Cleanup-Image /RestoreHealth", elevated: true);
-
-                return;
             });
             t.Start();
         }
@@ -372,8 +366,6 @@ namespace AntiMalwareToolkit.Forms
                 // after DISM has finished.
                 StartProc("cmd.exe", "/c", "DISM /Online /Cleanup-Image /RestoreHealth", elevated: true);
                 StartProc("cmd.exe", "/k", "sfc /scannow", elevated: true);
-
-                return;
             });
             t.Start();
         }
@@ -409,8 +401,6 @@ namespace AntiMalwareToolkit.Forms
 
                 // reset winsock registry entries
                 StartProc("cmd.exe", "/c", "netsh winsock reset", elevated: true);
-
-                return;
             });
             t.Start();
         }
@@ -451,8 +441,6 @@ namespace AntiMalwareToolkit.Forms
 
                 // Clears all pending windows update jobs
                 StartProc("cmd.exe", "/c", "bitsadmin.exe /reset /allusers", elevated: true);
-
-                return;
             });
             t.Start();
         }
@@ -463,8 +451,6 @@ namespace AntiMalwareToolkit.Forms
             {
                 // Passing null as the command still appends a space to the arguments.
                 StartProc("cleanmgr.exe", "/verylowdisk", null);
-
-                return;
             });
             t.Start();
         }
@@ -475,8 +461,6 @@ namespace AntiMalwareToolkit.Forms
             Thread t = new(() =>
             {
                 StartProc("mrt.exe", null, null);
-
-                return;
             });
             t.Start();
         }
@@ -1114,14 +1098,14 @@ namespace AntiMalwareToolkit.Forms
                     // first so Value never exceeds it.
                     prgCurrent.Value--;
 
-                    lblCurrent.Text = $"{(float)bytesReceived / (1024f * 1024f):0.00} MB of {(float)bytesAvailable / (1024f * 1024f):0.00} MB";
+                    lblCurrent.Text = $"{bytesReceived / (1024f * 1024f):0.00} MB of {bytesAvailable / (1024f * 1024f):0.00} MB";
                 }
                 else
                 {
                     prgCurrent.Maximum = 1;
                     prgCurrent.Value = 0;
 
-                    lblCurrent.Text = $"{(float)bytesReceived / (1024f * 1024f):0.00} MB downloaded";
+                    lblCurrent.Text = $"{bytesReceived / (1024f * 1024f):0.00} MB downloaded";
                 }
 
                 // DownloadIndex is zero based, so the bar shows completed items while the label
