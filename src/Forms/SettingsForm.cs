@@ -67,15 +67,14 @@ namespace AntiMalwareToolkit.Forms
 
         private void BtnSaveTo_Click(object sender, EventArgs e)
         {
-            var fbd = new FolderBrowserDialog();
-            fbd.Description = "Select a folder to save your files.";
+            var folderBrowser = new FolderBrowserDialog();
+            folderBrowser.Description = "Select a folder to save your files.";
             // The using block disposes the dialog whether or not a folder was chosen.
-            using (var folderBrowser = fbd)
+            using (folderBrowser)
             {
                 if (folderBrowser.ShowDialog() == DialogResult.OK)
                 {
-                    var path = folderBrowser.SelectedPath;
-                    txtDownloadPath.Text = path;
+                    txtDownloadPath.Text = folderBrowser.SelectedPath;
                 }
             }
         }
